@@ -22,8 +22,7 @@ namespace NorvaVel.Tests
 
             util.GuardarRequest("Prueba", "<peticion/>", identificador);
 
-            string carpeta = Path.Combine(entorno.RutaRequests, DateTime.Now.ToString("yyyy"), DateTime.Now.ToString("MM"));
-            string archivo = Assert.Single(Directory.GetFiles(carpeta, "Prueba_*"));
+            string archivo = Assert.Single(entorno.Guardados("Prueba_"));
             Assert.Matches(@"^Prueba_[0-9a-f-]{36}_A_B_100_\d\d-\d\d-\d{4} ", Path.GetFileName(archivo));
             Assert.Equal("<peticion/>", File.ReadAllText(archivo));
         }
