@@ -153,11 +153,11 @@ namespace NorvaVel
 
             //Consultas
             version = getAttributeTFD(xml, "version");
-            fecha = getAttributeTFD(xml, "fecha");
+            fecha = getAttributeTFD(xml, "fechatimbrado");
             rfcprovcertif = getAttributeTFD(xml, "rfcprovcertif");
             nocertificadosat = getAttributeTFD(xml, "nocertificadosat");
             // The fields are joined in a fixed order:
-            // ||version|UUID|fecha|RfcProvCertif|sello|NoCertificadoSAT||. Missing values become
+            // ||version|UUID|FechaTimbrado|RfcProvCertif|sello|NoCertificadoSAT||. Missing values become
             // empty fields, not skipped ones.
             textOriginal = "||" + version + "|" + uuid + "|" + fecha + "|" + rfcprovcertif + "|" + sello + "|" + nocertificadosat + "||";
             return textOriginal;

@@ -20,6 +20,7 @@ namespace NorvaVel.Tests
         public Entorno()
         {
             Properties.Settings.Default["RutaGuardadoRequest"] = RutaRequests;
+            Properties.Settings.Default["RutaXslt"] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xslt");
             Properties.Settings.Default["UrlTimbrado"] = "http://localhost:18081/WS";
             Properties.Settings.Default["NorvaVel_ServiceNomina_ServiceNomina"] = "http://localhost:18081/ServiceNomina";
             Proveedor.Iniciar("http://localhost:18081/");

@@ -1,5 +1,7 @@
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Xml.Linq;
 using NorvaVel.ServiceTimbrado;
 using Xunit;
 
@@ -54,6 +56,27 @@ namespace NorvaVel.Tests
             Assert.False(respuesta.Exitoso);
             Assert.Null(respuesta.XMLTimbrado);
             Assert.Equal(antes + 1, entorno.Guardados("Timbrar_").Length);
+        }
+
+        [Fact]
+        public void AddendaParaElUsuarioConfigurado()
+        {
+            XElement cfdi = XElement.Parse(entorno.Cliente.TimbraXML("usuario_BELTAZO", "clave", Entorno.Cfdi("701"), null).XMLTimbrado);
+            XElement cfdi33 = XElement.Parse(entorno.Cliente.TimbraXML("beltazo", "clave", Entorno.Cfdi("702").Replace("cfd/4", "cfd/3").Replace("Version=\"4.0\"", "Version=\"3.3\""), null).XMLTimbrado);
+
+            XNamespace ns = "http://www.sat.gob.mx/cfd/4";
+            XElement addenda = cfdi.Element(ns + "Addenda");
+            XElement timbre = cfdi.Element(ns + "Complemento").Elements().Single();
+            string uuid = timbre.Attribute("UUID").Value;
+            Assert.Equal("||4.0|A|701|2026-12-01T10:00:00|01|30001000000500003416|100.00|MXN|116.00|I|01|PUE|64000"
+                + "|EKU9003173C9|ESCUELA KEMPER URGATE|601|URE180429TM6|UNIVERSIDAD ROBOTICA ESPANOLA|65000|601|G03"
+                + "|01010101|1|H87|Servicio|100.00|100.00|02|100.00|002|Tasa|0.160000|16.00|100.00|002|Tasa|0.160000|16.00|16.00||",
+                addenda.Element("cadenaOriginal").Value);
+            Assert.Equal("||1.1|" + uuid + "|" + timbre.Attribute("FechaTimbrado").Value + "|SPR190613I52|QUJDREVGR0hJSktMTU5PUA==|30001000000500003456||",
+                addenda.Element("cadenaOriginalTFD").Value);
+            Assert.Equal("https://verificacfdi.facturaelectronica.sat.gob.mx/default.aspx?id=" + uuid + "&re=EKU9003173C9&rr=URE180429TM6&tt=116.00&fe=TU5PUA==",
+                addenda.Element("qrcode").Value);
+            Assert.StartsWith("||3.3|A|702|2026-12-01T10:00:00|01|", cfdi33.Element((XNamespace)"http://www.sat.gob.mx/cfd/3" + "Addenda").Element("cadenaOriginal").Value);
         }
 
         [Fact]
