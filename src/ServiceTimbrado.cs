@@ -303,11 +303,10 @@ namespace NorvaVel
             // caller-supplied XML.
             xml.XmlResolver = null;
             xml.LoadXml(node);
-            // Only the attributes of the first child of the document are checked, which is the
-            // root element when no declaration comes first.
-            if (xml.FirstChild != null)
+            // Only the attributes of the root element are checked; a declaration before it is skipped.
+            if (xml.DocumentElement != null)
             {
-                foreach (System.Xml.XmlAttribute attr in xml.FirstChild.Attributes)
+                foreach (System.Xml.XmlAttribute attr in xml.DocumentElement.Attributes)
                 {
                     if (attr.Name.ToUpper().Equals(atribute.ToUpper()) || attr.LocalName.ToUpper().Equals(atribute.ToUpper()))
                     {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using System.Xml.Xsl;
 
@@ -42,6 +43,8 @@ namespace NorvaVel
                     Directory.CreateDirectory(ruta);
                 }
 
+                // Passwords and the private key are blanked, so the saved copy holds no secret.
+                request = Regex.Replace(request, @"(<(?:[\w.-]+:)?(Password|LlavePrivada|PasswordLlavePrivada)(?:\s[^>]*)?>)[^<]*", "$1***");
                 File.WriteAllText(Path.Combine(ruta, NombreArchivoValido(filename) + ".txt"), request);
             }
             catch (Exception e)
@@ -110,9 +113,10 @@ namespace NorvaVel
                 CadenaTFD = ObtenCadenaTFD(x);
                 Cadenaqrcode = ObtenCadenaqrcode(x);
 
-                Addenda = "<qrcode>" + Cadenaqrcode + "</qrcode>" +
-                    "<cadenaOriginalTFD>" + CadenaTFD + "</cadenaOriginalTFD>" +
-                    "<cadenaOriginal>" + CadenaOriginal + "</cadenaOriginal>";
+                // The three strings are escaped here, since they are inserted into the XML as text.
+                Addenda = "<qrcode>" + System.Security.SecurityElement.Escape(Cadenaqrcode) + "</qrcode>" +
+                    "<cadenaOriginalTFD>" + System.Security.SecurityElement.Escape(CadenaTFD) + "</cadenaOriginalTFD>" +
+                    "<cadenaOriginal>" + System.Security.SecurityElement.Escape(CadenaOriginal) + "</cadenaOriginal>";
 
                 // Insertion is done by plain text replacement, so it depends on the literal cfdi
                 // prefix; under any other prefix nothing changes.
@@ -220,9 +224,8 @@ namespace NorvaVel
             receptor = getAttributeFromNode(xml, "receptor", "rfc");
             uuid = getAttributeTFD(xml, "uuid");
 
-            // The separators are pre-escaped as &amp; because the string is concatenated into raw
-            // XML text.
-            cadenaqr = "https://verificacfdi.facturaelectronica.sat.gob.mx/default.aspx?id=" + uuid + "&amp;re=" + emisor + "&amp;rr=" + receptor + "&amp;tt=" + total + "&amp;fe=" + finSello;
+            // The string is plain text; GeneraAddendaBeltazo escapes it when it goes into the XML.
+            cadenaqr = "https://verificacfdi.facturaelectronica.sat.gob.mx/default.aspx?id=" + uuid + "&re=" + emisor + "&rr=" + receptor + "&tt=" + total + "&fe=" + finSello;
 
             return cadenaqr;
         }

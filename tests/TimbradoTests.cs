@@ -61,7 +61,7 @@ namespace NorvaVel.Tests
         [Fact]
         public void AddendaParaElUsuarioConfigurado()
         {
-            XElement cfdi = XElement.Parse(entorno.Cliente.TimbraXML("usuario_BELTAZO", "clave", Entorno.Cfdi("701"), null).XMLTimbrado);
+            XElement cfdi = XElement.Parse(entorno.Cliente.TimbraXML("usuario_BELTAZO", "clave", Entorno.Cfdi("701").Replace("KEMPER", "KEMPER &amp;"), null).XMLTimbrado);
             XElement cfdi33 = XElement.Parse(entorno.Cliente.TimbraXML("beltazo", "clave", Entorno.Cfdi("702").Replace("cfd/4", "cfd/3").Replace("Version=\"4.0\"", "Version=\"3.3\""), null).XMLTimbrado);
 
             XNamespace ns = "http://www.sat.gob.mx/cfd/4";
@@ -69,7 +69,7 @@ namespace NorvaVel.Tests
             XElement timbre = cfdi.Element(ns + "Complemento").Elements().Single();
             string uuid = timbre.Attribute("UUID").Value;
             Assert.Equal("||4.0|A|701|2026-12-01T10:00:00|01|30001000000500003416|100.00|MXN|116.00|I|01|PUE|64000"
-                + "|EKU9003173C9|ESCUELA KEMPER URGATE|601|URE180429TM6|UNIVERSIDAD ROBOTICA ESPANOLA|65000|601|G03"
+                + "|EKU9003173C9|ESCUELA KEMPER & URGATE|601|URE180429TM6|UNIVERSIDAD ROBOTICA ESPANOLA|65000|601|G03"
                 + "|01010101|1|H87|Servicio|100.00|100.00|02|100.00|002|Tasa|0.160000|16.00|100.00|002|Tasa|0.160000|16.00|16.00||",
                 addenda.Element("cadenaOriginal").Value);
             Assert.Equal("||1.1|" + uuid + "|" + timbre.Attribute("FechaTimbrado").Value + "|SPR190613I52|QUJDREVGR0hJSktMTU5PUA==|30001000000500003456||",
@@ -97,12 +97,18 @@ namespace NorvaVel.Tests
             string uuid = Timbrar("301");
 
             respuestaCancelacion errada = entorno.Cliente.CancelCFDI40("usuario", "clave", "EKU9003173C9", "URE180429TM6", "999.00", uuid, 2, null, null, null);
-            respuestaCancelacion respuesta = entorno.Cliente.CancelCFDI40("usuario", "clave", "EKU9003173C9", "URE180429TM6", "116", uuid, 2, null, null, null);
+            respuestaCancelacion respuesta = entorno.Cliente.CancelCFDI40("usuario", "clave", "EKU9003173C9", "URE180429TM6", "116", uuid, 2, null,
+                new certificado { CertificadoSelloDigital = "CERTIFICADO", LlavePrivada = "LLAVE", PasswordLlavePrivada = "SECRETO" }, null);
 
             Assert.False(errada.Exitoso);
             Assert.True(respuesta.Exitoso, respuesta.MensajeError);
             Assert.Contains(uuid + " cancelado; motivo 02", respuesta.Acuse);
             Assert.Equal(2, entorno.Guardados("Cancelar_*_" + uuid).Length);
+            string guardado = string.Concat(entorno.Guardados("Cancelar_*_" + uuid).Select(File.ReadAllText));
+            Assert.Contains("CERTIFICADO", guardado);
+            Assert.DoesNotContain("LLAVE", guardado);
+            Assert.DoesNotContain("SECRETO", guardado);
+            Assert.DoesNotContain("clave", guardado);
             Assert.Equal("Cancelado", entorno.Cliente.ConsultaEstatus("usuario", "clave", "EKU9003173C9", "URE180429TM6", "116.00", uuid).Estatus);
         }
 
