@@ -44,7 +44,7 @@ namespace NorvaVel
                 }
 
                 // Passwords and the private key are blanked, so the saved copy holds no secret.
-                request = Regex.Replace(request, @"(<(?:[\w.-]+:)?(Password|LlavePrivada|PasswordLlavePrivada)(?:\s[^>]*)?>)[^<]*", "$1***");
+                request = Regex.Replace(request, @"(<(?:[\w.-]+:)?(Password|LlavePrivada|PasswordLlavePrivada)(?:\s[^>]*)?(?<!/)>)[^<]*", "$1***");
                 File.WriteAllText(Path.Combine(ruta, NombreArchivoValido(filename) + ".txt"), request);
             }
             catch (Exception e)
