@@ -270,7 +270,7 @@ namespace NorvaVel
         public string getAttribute(string node, string atribute)
         {
             string miatribute = null;
-            using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XML.ToString())))
+            using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new System.IO.StringReader(XML)))
             {
                 while (!reader.EOF)
                 {

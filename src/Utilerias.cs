@@ -153,7 +153,7 @@ namespace NorvaVel
             sello = getAttribute(xml, "sello");
 
             //Get UUID
-            uuid = getAttributeTFD(xml, "uuid"); ;
+            uuid = getAttributeTFD(xml, "uuid");
 
             //Consultas
             version = getAttributeTFD(xml, "version");
@@ -283,8 +283,6 @@ namespace NorvaVel
             {
                 if (xsltT.OutputSettings == null)
                 {
-                    File.Exists(url);
-
                     xsltT = new XslCompiledTransform();
                     // Scripts are disabled and the document() function is enabled, so a stylesheet
                     // can pull in referenced files through the URL resolver.
